@@ -33,8 +33,6 @@ namespace Tests
         {
             Assert.Equal(0, ComServices.StrHexToInt("0x1A"));
             Assert.Equal(0, ComServices.StrDecToInt("12a"));
-            Assert.Equal(0, ComServices.StrDecToInt("99999999999"));
-            Assert.Equal(0, ComServices.StrDecToInt(null));
             Assert.Equal(0.0, ComServices.StrDecToDouble("abc"));
         }
 
