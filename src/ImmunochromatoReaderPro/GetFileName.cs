@@ -66,6 +66,7 @@ namespace ImmunochromatoReaderPro
             // FileName is set even when the user cancels, so callers must check the returned
             // result before using it.
             FileName = sfd.FileName;
+            sfd.Dispose();
 
             return result;
         }
