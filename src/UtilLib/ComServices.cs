@@ -197,7 +197,6 @@ namespace UtilLib
         /// <param name="maxmin">最大/最小除外 0:なし、1:あり</param>
         public static void FIRFilter(ref double[] prdata, decimal spl, Callback oupg, int maxmin = 0)
         {
-            Callback wcb = oupg;
             List<double> lst1 = new List<double>();
             // The window is read from this snapshot of the input, so averages use the raw readings
             // and not values already overwritten in prdata.
@@ -239,7 +238,7 @@ namespace UtilLib
                     }
                     // Progress percent is computed with integer division. For i = 50 and Length =
                     // 200, it reports 25. A final 100 is always reported after the loop.
-                    wcb((i * 100) / prdata.Length);
+                    oupg((i * 100) / prdata.Length);
                 }
                 else
                 {
@@ -247,7 +246,7 @@ namespace UtilLib
                 }
                 Debug.WriteLine("prdata[{0}]={1}", i, prdata[i]);
             }
-            wcb(100);
+            oupg(100);
         }
 
         /// <summary>
