@@ -85,7 +85,7 @@ namespace ImmunochromatoReaderPro
 
             string delimita = string.Empty;
             //カラム数一定にするよう、独自タグ付ける用のリスト
-            var seikeyColumns = new List<int>();
+            var placeholderColumns = new List<int>();
 
             //文字エンコード
             System.Text.Encoding Enc = System.Text.Encoding.GetEncoding("Shift_JIS");
@@ -129,7 +129,7 @@ namespace ImmunochromatoReaderPro
                                 break;
                             default:
                                 //区切りありのカウンターに値を入れる
-                                seikeyColumns.Add(i);
+                                placeholderColumns.Add(i);
                                 break;
                         }
                     }
@@ -163,7 +163,7 @@ namespace ImmunochromatoReaderPro
                         for (int i = 0; i < dt.Columns.Count; i++)
                         {
                             //スキャンしながら区切りタグ付け判定
-                            if (seikeyColumns.Contains(i))
+                            if (placeholderColumns.Contains(i))
                             {
                                 //タグ付け処理
                                 sw.Write(delimita + "\"[データ]\"");
