@@ -21,8 +21,8 @@ namespace ImmunochromatoReaderPro
     {
       this.RV = fmsize;
 #if DEBUG
-      System.Diagnostics.Debug.WriteLine("Class初期化幅 = {0}", (object)this.RV.Width);
-      System.Diagnostics.Debug.WriteLine("Class初期化Y高さ = {0}", (object) this.RV.Height);
+      System.Diagnostics.Debug.WriteLine("Class初期化幅 = {0}", this.RV.Width);
+      System.Diagnostics.Debug.WriteLine("Class初期化Y高さ = {0}", this.RV.Height);
 #endif
       this.Disph = dispsize.Height;
       this.Dispw = dispsize.Width;
@@ -33,18 +33,18 @@ namespace ImmunochromatoReaderPro
     public void CalcPosition(Form1 fm1)
     {
 #if DEBUG
-      System.Diagnostics.Debug.WriteLine("Classフォーム1 X座標 Y座標 = {0} {1}", (object) fm1.Left, (object) fm1.Top);
-      System.Diagnostics.Debug.WriteLine("Classフォーム1の横幅 高さ = {0} {1}", (object) fm1.Width, (object) fm1.Height);
+      System.Diagnostics.Debug.WriteLine("Classフォーム1 X座標 Y座標 = {0} {1}", fm1.Left, fm1.Top);
+      System.Diagnostics.Debug.WriteLine("Classフォーム1の横幅 高さ = {0} {1}", fm1.Width, fm1.Height);
 #endif
       this.NewX = fm1.Left + fm1.Width + this.NextOffSetX;
       ++this.Form2Counter;
       this.NewY = fm1.Top + this.NextOffSet;
       this.NextOffSet += this.baseOffset;
-      System.Diagnostics.Debug.WriteLine("WindPositionManager NewXY座標 = {0} {1}", (object) this.NewX, (object) this.NewY);
+      System.Diagnostics.Debug.WriteLine("WindPositionManager NewXY座標 = {0} {1}", this.NewX, this.NewY);
       if (fm1.Top + this.NextOffSet + 2 * this.baseOffset > this.Disph)
       {
 #if DEBUG
-        System.Diagnostics.Debug.WriteLine("Class Yの上限、次の列 {0} {1}", (object) (fm1.Top + this.NextOffSet + 2 * this.baseOffset), (object) this.Disph);
+        System.Diagnostics.Debug.WriteLine("Class Yの上限、次の列 {0} {1}", fm1.Top + this.NextOffSet + 2 * this.baseOffset, this.Disph);
 #endif
         this.NextOffSet = 0;
         this.NextOffSetX += this.baseOffsetX;
@@ -58,14 +58,14 @@ namespace ImmunochromatoReaderPro
         else
         {
 #if DEBUG
-          System.Diagnostics.Debug.WriteLine("X判断指標 Dispw {0} {1}", (object) (this.NextOffSetX + 2 * this.RV.Width), (object) this.Dispw);
+          System.Diagnostics.Debug.WriteLine("X判断指標 Dispw {0} {1}", this.NextOffSetX + 2 * this.RV.Width, this.Dispw);
 #endif
         }
       }
       else
       {
 #if DEBUG
-        System.Diagnostics.Debug.WriteLine("Class Yセーフ {0}: {1} 個目", (object) (fm1.Top + this.NextOffSet + 2 * this.baseOffset), (object) this.Form2Counter);
+        System.Diagnostics.Debug.WriteLine("Class Yセーフ {0}: {1} 個目", fm1.Top + this.NextOffSet + 2 * this.baseOffset, this.Form2Counter);
 #endif
       }
       if (this.NewX > this.Dispw)
