@@ -11,7 +11,7 @@ namespace ImmunochromatoReaderPro
     private int Disph;
     private int Dispw;
     private int Form2Counter;
-    private Size RV;
+    private Size FormSize;
 
     public int NewY { get; set; }
 
@@ -19,10 +19,10 @@ namespace ImmunochromatoReaderPro
 
     public WindPositionManager(Size fmsize, Size dispsize, int Xoffset, int Yoffset)
     {
-      this.RV = fmsize;
+      this.FormSize = fmsize;
 #if DEBUG
-      System.Diagnostics.Debug.WriteLine("Class初期化幅 = {0}", this.RV.Width);
-      System.Diagnostics.Debug.WriteLine("Class初期化Y高さ = {0}", this.RV.Height);
+      System.Diagnostics.Debug.WriteLine("Class初期化幅 = {0}", this.FormSize.Width);
+      System.Diagnostics.Debug.WriteLine("Class初期化Y高さ = {0}", this.FormSize.Height);
 #endif
       this.Disph = dispsize.Height;
       this.Dispw = dispsize.Width;
@@ -48,7 +48,7 @@ namespace ImmunochromatoReaderPro
 #endif
         this.NextOffSet = 0;
         this.NextOffSetX += this.baseOffsetX;
-        if (this.NextOffSetX + 2 * this.RV.Width > this.Dispw)
+        if (this.NextOffSetX + 2 * this.FormSize.Width > this.Dispw)
         {
 #if DEBUG
           System.Diagnostics.Debug.WriteLine("Class Xの上限、元に戻る");
@@ -58,7 +58,7 @@ namespace ImmunochromatoReaderPro
         else
         {
 #if DEBUG
-          System.Diagnostics.Debug.WriteLine("X判断指標 Dispw {0} {1}", this.NextOffSetX + 2 * this.RV.Width, this.Dispw);
+          System.Diagnostics.Debug.WriteLine("X判断指標 Dispw {0} {1}", this.NextOffSetX + 2 * this.FormSize.Width, this.Dispw);
 #endif
         }
       }
