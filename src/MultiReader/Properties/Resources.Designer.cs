@@ -24,7 +24,7 @@ namespace MultiReader.Properties
     {
       get
       {
-        if (object.ReferenceEquals((object) MultiReader.Properties.Resources.resourceMan, (object) null))
+        if (object.ReferenceEquals(MultiReader.Properties.Resources.resourceMan, null))
           MultiReader.Properties.Resources.resourceMan = new ResourceManager("MultiReader.Properties.Resources", typeof (MultiReader.Properties.Resources).Assembly);
         return MultiReader.Properties.Resources.resourceMan;
       }
