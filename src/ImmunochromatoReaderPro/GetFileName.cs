@@ -26,8 +26,7 @@ namespace ImmunochromatoReaderPro
             Debug.WriteLine(dt, "日時");
             // The format has no separators that are invalid in file names. 3 May 2024 14:05:09
             // gives "2024_0503_140509".
-            string dts = dt.ToString("yyyy_MMdd_HHmmss");
-            return dts;
+            return dt.ToString("yyyy_MMdd_HHmmss");
         }
 
 

@@ -269,8 +269,7 @@ namespace UtilLib
             int minidx = lst1.IndexOf(Min);
             lst1.RemoveAt(minidx);
 
-            var arr1 = lst1.ToArray();
-            return arr1;
+            return lst1.ToArray();
         }
 
         /// <summary>
@@ -284,8 +283,7 @@ namespace UtilLib
             // The average is rounded to a whole number before it is returned as a double, so
             // filtered output never keeps a fraction. Math.Round rounds halves to even, so 2.5
             // becomes 2. An average outside the int range makes Convert throw.
-            var ans = Convert.ToInt32(Math.Round(average));
-            return ans;
+            return Convert.ToInt32(Math.Round(average));
         }
 
         #endregion
